@@ -240,6 +240,17 @@ namespace DeckLinkAPI
     }
 
     /// <summary>
+    /// IDeckLinkInputCallback.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("C6FCE4C9-C4E4-4047-82FB-5D238232A902")]
+    [System.Runtime.InteropServices.TypeIdentifier()]
+    public interface IDeckLinkInputCallback
+    {
+    }
+
+    /// <summary>
     /// IDeckLinkProfile.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
@@ -395,30 +406,6 @@ namespace DeckLinkAPI
     }
 
     /// <summary>
-    /// IDeckLinkVideoFrameMetadataExtensions.
-    /// </summary>
-    [System.Runtime.InteropServices.Guid("E232A5B7-4DB4-44C9-9152-F47C12E5F051")]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeIdentifier()]
-    public interface IDeckLinkVideoFrameMetadataExtensions
-    {
-        /// <summary>
-        /// Returns the integer metadata value for the specified metadata identifier.
-        /// </summary>
-        /// <param name="metadataID">integer identifier.</param>
-        /// <param name="value">pointer to the integer value.</param>
-        void GetInt([System.Runtime.InteropServices.In()] DeckLinkAPI._BMDDeckLinkFrameMetadataID metadataID, out long value);
-
-        /// <summary>
-        /// Returns the floating point metadata value for the specified metadata identifier.
-        /// </summary>
-        /// <param name="metadataID">float identifier.</param>
-        /// <param name="value">pointer to the floating point value.</param>
-        void GetFloat([System.Runtime.InteropServices.In()] DeckLinkAPI._BMDDeckLinkFrameMetadataID metadataID, out double value);
-    }
-
-    /// <summary>
     /// IDeckLinkVideoInputFrame.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
@@ -569,5 +556,61 @@ namespace DeckLinkAPI
         /// _BMDColorspace
         /// </summary>
         bmdColorspaceRec2020 = 842019376,
+    }
+
+    /// <summary>
+    /// _BMDDisplayMode.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDDisplayMode")]
+    public enum _BMDDisplayMode
+    {
+    }
+
+    /// <summary>
+    /// _BMDPixelFormat.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDPixelFormat")]
+    public enum _BMDPixelFormat
+    {
+    }
+
+    /// <summary>
+    /// _BMDSupportedVideoModeFlags.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDSupportedVideoModeFlags")]
+    public enum _BMDSupportedVideoModeFlags
+    {
+    }
+
+    /// <summary>
+    /// _BMDTimecodeFormat.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDTimecodeFormat")]
+    public enum _BMDTimecodeFormat
+    {
+    }
+
+    /// <summary>
+    /// _BMDVideoConnection.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDVideoConnection")]
+    public enum _BMDVideoConnection
+    {
+    }
+
+    /// <summary>
+    /// _BMDVideoInputConversionMode.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDVideoInputConversionMode")]
+    public enum _BMDVideoInputConversionMode
+    {
+    }
+
+    /// <summary>
+    /// _BMDVideoInputFlags.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDVideoInputFlags")]
+    public enum _BMDVideoInputFlags
+    {
     }
 }

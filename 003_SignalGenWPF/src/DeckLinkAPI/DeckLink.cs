@@ -97,57 +97,10 @@ namespace DeckLinkAPI
   }
 
   /// <summary>
-  /// This interface declares Initialize, surface size, frame, format and render steps for a preview
-  /// surface. GetBackBuffer hands back a raw native pointer, not a managed object.
-  /// </summary>
-  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-  [Guid("AD8EC84A-7DDE-11E9-8F9E-2A86E4085A59")]
-  [ComImport]
-  [TypeIdentifier]
-  public interface IDeckLinkWPFDX9ScreenPreviewHelper
-  {
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    void Initialize();
-    
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    void Render();
-    
-    /// <summary>
-    /// Width and height are unsigned, so negative sizes cannot be expressed. Convert WPF double
-    /// sizes explicitly before calling.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    void SetSurfaceSize([In] uint width, [In] uint height);
-    
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    void SetFrame([In, MarshalAs(UnmanagedType.Interface)] IDeckLinkVideoFrame theFrame);
-    
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    void Set3DPreviewFormat([In] _BMD3DPreviewFormat previewFormat);
-    
-    /// <summary>
-    /// The pointer is returned as an IntPtr, so nothing on the managed side releases or tracks what
-    /// it points to.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    void GetBackBuffer(out IntPtr backBuffer);
-  }
-
-  /// <summary>
   /// The enum values in this file are taken as they are from the native API and must stay
   /// bit-for-bit identical, because they are passed straight across the interop boundary. The
   /// TypeIdentifier scope and name tie each enum to its counterpart in the type library.
   /// </summary>
-  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMD3DPreviewFormat")]
-  public enum _BMD3DPreviewFormat : int
-  {
-    bmd3DPreviewFormatDefault = 1684366945,
-    bmd3DPreviewFormatLeftOnly = 1818584692,
-    bmd3DPreviewFormatRightOnly = 1919510376,
-    bmd3DPreviewFormatSideBySide = 1936286821,
-    bmd3DPreviewFormatTopBottom = 1953460322
-  }
-
   [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDAudioOutputStreamType")]
   public enum _BMDAudioOutputStreamType : int
   {
@@ -177,95 +130,6 @@ namespace DeckLinkAPI
     /// </summary>
     bmdAudioSampleType16bitInteger = 16,
     bmdAudioSampleType32bitInteger = 32
-  }
-
-  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDColorspace")]
-  public enum _BMDColorspace : int
-  {
-    bmdColorspaceRec601 = 1916153905,
-    bmdColorspaceRec709 = 1916219449,
-    bmdColorspaceRec2020 = 842019376
-  }
-
-  /// <summary>
-  /// Some attribute IDs share their numeric value with configuration IDs, for example HasBypass and
-  /// ConfigBypass. These are separate enum types, so the shared values never collide. Do not cast
-  /// one enum to the other assuming the meanings line up.
-  /// </summary>
-  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDDeckLinkAttributeID")]
-  public enum _BMDDeckLinkAttributeID : int
-  {
-    BMDDeckLinkSupportsInternalKeying = 1801812329,
-    BMDDeckLinkSupportsExternalKeying = 1801812325,
-    BMDDeckLinkSupportsInputFormatDetection = 1768842852,
-    BMDDeckLinkHasReferenceInput = 1752328558,
-    BMDDeckLinkHasSerialPort = 1752395892,
-    BMDDeckLinkHasAnalogVideoOutputGain = 1635151719,
-    BMDDeckLinkCanOnlyAdjustOverallVideoOutputGain = 1870032743,
-    BMDDeckLinkHasVideoInputAntiAliasingFilter = 1633773164,
-    BMDDeckLinkHasBypass = 1652125811,
-    BMDDeckLinkSupportsClockTimingAdjustment = 1668571492,
-    BMDDeckLinkSupportsFullFrameReferenceInputTimingOffset = 1718774126,
-    BMDDeckLinkSupportsSMPTELevelAOutput = 1819700321,
-    BMDDeckLinkHasAllAnalogOutputConnectionsActive = 1633775457,
-    BMDDeckLinkSupportsAutoSwitchingPPsFOnInput = 1634759526,
-    BMDDeckLinkSupportsUltraScope = 1970041970,
-    BMDDeckLinkSupportsDualLinkSDI = 1935961203,
-    BMDDeckLinkSupportsQuadLinkSDI = 1936813171,
-    BMDDeckLinkSupportsIdleOutput = 1768189813,
-    BMDDeckLinkVANCRequires10BitYUVVideoFrames = 1986621273,
-    BMDDeckLinkHasLTCTimecodeInput = 1751938147,
-    BMDDeckLinkSupportsAudioMixing = 1935764856,
-    BMDDeckLinkSupportsHDRMetadata = 1751413357,
-    BMDDeckLinkSupportsAdvancedVideoOutputConversions = 1635151715,
-    BMDDeckLinkSupportsColorspaceMetadata = 1668113780,
-    BMDDeckLinkSupportsHDMITimecode = 1752459629,
-    BMDDeckLinkSupportsHighFrameRateTimecode = 1212568148,
-    BMDDeckLinkSupportsHardwareLetterbox = 1752656994,
-    BMDDeckLinkSupportsHardwarePillarbox = 1752658018,
-    BMDDeckLinkSupportsSynchronizeToCaptureGroup = 1937007463,
-    BMDDeckLinkSupportsSynchronizeToPlaybackGroup = 1937010791,
-    BMDDeckLinkLowProfile = 1819244400,
-    BMDDeckLinkSDIAlwaysClamp12BitRGB = 1633890610,
-    BMDDeckLinkHasMonitorOut = 1718447983,
-    BMDDeckLinkMaximumAudioChannels = 1835098984,
-    BMDDeckLinkMaximumAnalogAudioInputChannels = 1767990120,
-    BMDDeckLinkMaximumAnalogAudioOutputChannels = 1633772392,
-    BMDDeckLinkNumberOfSubDevices = 1853055588,
-    BMDDeckLinkSubDeviceIndex = 1937072745,
-    BMDDeckLinkPersistentID = 1885694308,
-    BMDDeckLinkDeviceGroupID = 1684498788,
-    BMDDeckLinkTopologicalID = 1953458532,
-    BMDDeckLinkVideoOutputConnections = 1987011438,
-    BMDDeckLinkVideoInputConnections = 1986618222,
-    BMDDeckLinkAudioOutputConnections = 1634689902,
-    BMDDeckLinkAudioInputConnections = 1634296686,
-    BMDDeckLinkDeviceSerialIsLoopedBack = 1819242352,
-    BMDDeckLinkSupportsOutputConversion = 1936679790,
-    BMDDeckLinkVideoIOSupport = 1986621299,
-    BMDDeckLinkDeckControlConnections = 1684235118,
-    BMDDeckLinkDeviceInterface = 1684174195,
-    BMDDeckLinkAudioInputRCAChannelCount = 1634300515,
-    BMDDeckLinkAudioInputXLRChannelCount = 1634302051,
-    BMDDeckLinkAudioOutputRCAChannelCount = 1634693731,
-    BMDDeckLinkAudioOutputXLRChannelCount = 1634695267,
-    BMDDeckLinkProfileID = 1886546276,
-    BMDDeckLinkParentPCIBridgeBusNumber = 1886413422,
-    BMDDeckLinkDuplex = 1685418104,
-    BMDDeckLinkMinimumPrerollFrames = 1836085862,
-    BMDDeckLinkSupportedDynamicRange = 1937073266,
-    BMDDeckLinkVideoInputGainMinimum = 1986619245,
-    BMDDeckLinkVideoInputGainMaximum = 1986619256,
-    BMDDeckLinkVideoOutputGainMinimum = 1987012461,
-    BMDDeckLinkVideoOutputGainMaximum = 1987012472,
-    BMDDeckLinkMicrophoneInputGainMinimum = 1835624301,
-    BMDDeckLinkMicrophoneInputGainMaximum = 1835624312,
-    BMDDeckLinkSerialPortDeviceName = 1936486510,
-    BMDDeckLinkVendorName = 1986946162,
-    BMDDeckLinkDisplayName = 1685287022,
-    BMDDeckLinkModelName = 1835297902,
-    BMDDeckLinkDeviceHandle = 1684371048,
-    BMDDeckLinkEthernetMACAddress = 1699561795
   }
 
   [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDDeckLinkConfigurationID")]
@@ -375,6 +239,11 @@ namespace DeckLinkAPI
     bmdDeckLinkConfigDeviceActiveProfileID = 1684107369
   }
 
+  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDDeckLinkFrameMetadataID")]
+  public enum _BMDDeckLinkFrameMetadataID : int
+  {
+  }
+
   [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDDisplayModeFlags")]
   public enum _BMDDisplayModeFlags : int
   {
@@ -386,20 +255,6 @@ namespace DeckLinkAPI
     bmdDisplayModeColorspaceRec601 = 2,
     bmdDisplayModeColorspaceRec709 = 4,
     bmdDisplayModeColorspaceRec2020 = 8
-  }
-
-  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDFieldDominance")]
-  public enum _BMDFieldDominance : int
-  {
-    /// <summary>
-    /// Zero is the only member that is not one of the native codes, so a zero-initialized value
-    /// reads as unknown.
-    /// </summary>
-    bmdUnknownFieldDominance = 0,
-    bmdLowerFieldFirst = 1819244402,
-    bmdUpperFieldFirst = 1970303090,
-    bmdProgressiveFrame = 1886547815,
-    bmdProgressiveSegmentedFrame = 1886610976
   }
 
   [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDFrameFlags")]
@@ -422,5 +277,15 @@ namespace DeckLinkAPI
     /// with a bitwise AND instead.
     /// </summary>
     bmdFrameHasNoInputSource = -2147483648
+  }
+
+  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDOutputFrameCompletionResult")]
+  public enum _BMDOutputFrameCompletionResult : int
+  {
+  }
+
+  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDVideo3DPackingFormat")]
+  public enum _BMDVideo3DPackingFormat : int
+  {
   }
 }
