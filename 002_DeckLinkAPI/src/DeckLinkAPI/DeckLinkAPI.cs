@@ -88,6 +88,12 @@ namespace DeckLinkAPI
         BMDDeckLinkEthernetMACAddress = 1699561795,
     }
 
+    [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDDeckLinkStatusID")]
+    public enum _BMDDeckLinkStatusID
+    {
+        bmdDeckLinkStatusBusy = 1651864441,
+    }
+
     /// <summary>
     /// Members are distinct powers of two, so one status value can carry several of them at once
     /// and is tested per bit.
@@ -201,5 +207,17 @@ namespace DeckLinkAPI
         /// </summary>
         bmdPanelNotDetected = 1852862060,
         bmdPanelTeranexMiniSmartPanel = 1953330029,
+    }
+
+    /// <summary>
+    /// IDeckLinkStatus: reads a device's status values.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    [System.Runtime.InteropServices.Guid("5F558200-4028-49BC-BEAC-DB3FA4A96E46")]
+    [System.Runtime.InteropServices.TypeIdentifier()]
+    public interface IDeckLinkStatus
+    {
+        void GetInt([System.Runtime.InteropServices.In()] _BMDDeckLinkStatusID statusID, out long value);
     }
 }
