@@ -572,6 +572,10 @@ namespace DeckLinkAPI
     [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDPixelFormat")]
     public enum _BMDPixelFormat
     {
+        /// <summary>
+        /// 8-bit YUV 4:2:2 ('2vuy').
+        /// </summary>
+        bmdFormat8BitYUV = 846624121,
     }
 
     /// <summary>
@@ -612,5 +616,9 @@ namespace DeckLinkAPI
     [System.Runtime.InteropServices.TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDVideoInputFlags")]
     public enum _BMDVideoInputFlags
     {
+        /// <summary>
+        /// No input flags.
+        /// </summary>
+        bmdVideoInputFlagDefault = 0,
     }
 }
