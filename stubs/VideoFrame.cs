@@ -1,5 +1,6 @@
 // Stand-in for a video frame that the card's driver hands to the program: it holds the sizes that
 // the program reads of a frame.
+using System;
 using DeckLinkAPI;
 
 namespace Stubs
@@ -18,5 +19,8 @@ namespace Stubs
         public int GetHeight() => m_height;
 
         public int GetRowBytes() => m_rowBytes;
+
+        // The frames that the tests hand in carry no pixels.
+        public void GetBytes(out IntPtr buffer) => throw new NotSupportedException();
     }
 }

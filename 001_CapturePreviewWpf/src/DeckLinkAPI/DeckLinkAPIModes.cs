@@ -160,6 +160,27 @@ namespace DeckLinkAPI
         /// <returns>_BMDDisplayMode.</returns>
         [System.Runtime.InteropServices.PreserveSig()]
         DeckLinkAPI._BMDDisplayMode GetDisplayMode();
+
+        /// <summary>
+        /// Gets the width of the display mode (in pixels).
+        /// </summary>
+        /// <returns>Width in pixels.</returns>
+        [System.Runtime.InteropServices.PreserveSig()]
+        int GetWidth();
+
+        /// <summary>
+        /// Gets the height of the display mode (in pixels).
+        /// </summary>
+        /// <returns>Height in pixels.</returns>
+        [System.Runtime.InteropServices.PreserveSig()]
+        int GetHeight();
+
+        /// <summary>
+        /// Gets the frame rate of the display mode as a frame duration in a time scale.
+        /// </summary>
+        /// <param name="frameDuration">receives the duration of one frame, in time scale units.</param>
+        /// <param name="timeScale">receives the number of time scale units in a second.</param>
+        void GetFrameRate(out long frameDuration, out long timeScale);
     }
 
     /// <summary>
@@ -387,6 +408,12 @@ namespace DeckLinkAPI
         /// <returns>Row bytes.</returns>
         [System.Runtime.InteropServices.PreserveSig()]
         int GetRowBytes();
+
+        /// <summary>
+        /// Gets the address of the frame's pixels.
+        /// </summary>
+        /// <param name="buffer">receives the address of the first byte of the first row.</param>
+        void GetBytes(out System.IntPtr buffer);
     }
 
     /// <summary>
@@ -576,6 +603,10 @@ namespace DeckLinkAPI
         /// 8-bit YUV 4:2:2 ('2vuy').
         /// </summary>
         bmdFormat8BitYUV = 846624121,
+        /// <summary>
+        /// 8-bit BGRA ('BGRA').
+        /// </summary>
+        bmdFormat8BitBGRA = 1111970369,
     }
 
     /// <summary>

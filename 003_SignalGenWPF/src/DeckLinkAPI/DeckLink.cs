@@ -32,6 +32,52 @@ namespace DeckLinkAPI
   }
 
   /// <summary>
+  /// A video frame that the program fills; the output creates it.
+  /// </summary>
+  [Guid("69E2639F-40DA-4E19-B6F2-20ACE815C390")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [ComImport]
+  [TypeIdentifier]
+  public interface IDeckLinkMutableVideoFrame : IDeckLinkVideoFrame
+  {
+  }
+
+  /// <summary>
+  /// Plays video out of a device: frames are scheduled at display times in a time scale of the
+  /// caller's, and each completion is reported to the IDeckLinkVideoOutputCallback.
+  /// </summary>
+  [Guid("BE2D9020-461E-442F-84B7-E949CB953B9D")]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+  [ComImport]
+  [TypeIdentifier]
+  public interface IDeckLinkOutput
+  {
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void GetDisplayModeIterator([MarshalAs(UnmanagedType.Interface)] out IDeckLinkDisplayModeIterator iterator);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void EnableVideoOutput([In] _BMDDisplayMode displayMode, [In] _BMDVideoOutputFlags flags);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void DisableVideoOutput();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void CreateVideoFrame([In] int width, [In] int height, [In] int rowBytes, [In] _BMDPixelFormat pixelFormat, [In] _BMDFrameFlags flags, [MarshalAs(UnmanagedType.Interface)] out IDeckLinkMutableVideoFrame outFrame);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void ScheduleVideoFrame([In, MarshalAs(UnmanagedType.Interface)] IDeckLinkVideoFrame theFrame, [In] long displayTime, [In] long displayDuration, [In] long timeScale);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void SetScheduledFrameCompletionCallback([In, MarshalAs(UnmanagedType.Interface)] IDeckLinkVideoOutputCallback theCallback);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void StartScheduledPlayback([In] long playbackStartTime, [In] long timeScale, [In] double playbackSpeed);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    void StopScheduledPlayback([In] long stopPlaybackAtTime, out long actualStopTime, [In] long timeScale);
+  }
+
+  /// <summary>
   /// The metadata getters share one pattern: the ID selects the item, and the getter must match
   /// that item's type. A mismatched ID and getter makes the native call fail, which surfaces as an
   /// exception.
@@ -287,5 +333,11 @@ namespace DeckLinkAPI
   [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDVideo3DPackingFormat")]
   public enum _BMDVideo3DPackingFormat : int
   {
+  }
+
+  [TypeIdentifier("D864517A-EDD5-466D-867D-C819F1C052BB", "DeckLinkAPI._BMDVideoOutputFlags")]
+  public enum _BMDVideoOutputFlags : int
+  {
+    bmdVideoOutputFlagDefault = 0
   }
 }
