@@ -34,8 +34,8 @@ namespace CapturePreviewCSharp
             RenderFrame?.Invoke(this, EventArgs.Empty);
 
             // Frame bytes are row stride times height, e.g. 7680 * 1080 = 8294400 for a 1920-wide
-            // 8-bit BGRA row; the product is computed in int before the cast.
-            GC.AddMemoryPressure((long)(theFrame.GetRowBytes() * theFrame.GetHeight()));
+            // 8-bit BGRA row; the product is computed in int.
+            GC.AddMemoryPressure(theFrame.GetRowBytes() * theFrame.GetHeight());
         }
     }
 
